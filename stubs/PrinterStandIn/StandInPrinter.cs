@@ -1,0 +1,295 @@
+// Stand-in for the printer device (not part of the product): a TCP "printer" on 127.0.0.1 that logs what it receives,
+// answers BasePrinter's queries from its own state and keeps what each set command writes.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace PrinterStandIn
+{
+    public class StandInPrinter
+    {
+        private static readonly string[] Protocols = { "ESC", "TSC", "STAR" };
+        private static readonly byte[] EngineeringPrefix = { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE };
+
+        /// <summary>One command: its first bytes, and what it does with the bytes after them. The function returns how many
+        /// of those bytes belong to the command, or -1 while the command is not complete yet.</summary>
+        private readonly List<KeyValuePair<byte[], Func<byte[], int>>> handlers = new List<KeyValuePair<byte[], Func<byte[], int>>>();
+        private readonly List<byte> received = new List<byte>();
+        private readonly object logLock = new object();
+        private readonly string logPath;
+        private int port;
+        private TcpListener listener;
+        private TcpClient client;
+        private Stream stream;
+
+        public Dictionary<string, string> Info = new Dictionary<string, string>
+        {
+            { "ID", "BT80-000123" }, { "SN", "SN2024060001" }, { "NAME", "POS-80" }, { "FACTORY", "BRITETO" }, { "MAC", "001B10A2C3D4" }
+        };
+        /// <summary>byte0: 0x10 black mark sensor, 0x20 lid sensor; byte1: 0x01 cutter, 0x02 fiscal, 0x04 80 mm.</summary>
+        public byte[] Hardware = { 0x30, 0x05, 0x00, 0x00 };
+        public bool DrawerOpen, CoverOpen, PaperOut, PaperNearEnd, CodePageLocked;
+        public bool UDiskWritable = true;
+        /// <summary>useBlackMark, sensorPos (0 left, 1 center), autoLocate, autoCut, print start sign, lo, hi, cut start sign, lo, hi.</summary>
+        public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
+
+        public StandInPrinter(int port, string protocol, string logPath = null)
+        {
+            this.port = port;
+            Protocol = protocol;
+            this.logPath = logPath;
+            AddHandlers();
+        }
+
+        public string Protocol { get; set; }
+
+        public int Port { get { return port; } }
+
+        public byte[] Received
+        {
+            get { lock (received) return received.ToArray(); }
+        }
+
+        public void ClearReceived()
+        {
+            lock (received) received.Clear();
+        }
+
+        public void Start()
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            new Thread(Serve) { IsBackground = true, Name = "PrinterStandIn" }.Start();
+        }
+
+        public void Stop()
+        {
+            listener.Stop();
+            TcpClient c = client;
+            if (c != null) c.Close();
+        }
+
+        private void AddHandlers()
+        {
+            // Protocol: P 50 -> 0 ESC, 1 TSC, 2 STAR; ESC ESC 80 n switches to STAR (1) or ESC (0).
+            On(P(0x50), 0, d => Answer((byte)Array.IndexOf(Protocols, Protocol)));
+            On(B(0x1B, 0x1B, 0x80), 1, d => Protocol = d[0] == 1 ? "STAR" : "ESC");
+            // Hardware bytes: HardwareInfo P 48, GetPrinterHardwareAble P 68; SetPrinterHardwareAble P 57 + 8 bytes (4..7 kept).
+            On(P(0x48), 0, d => Answer(Hardware));
+            On(P(0x68), 0, d => Answer(Hardware));
+            On(P(0x57), 8, d => Hardware = d.Skip(4).ToArray());
+            // Printer info, ESC form: answers "_" text NUL; set = P code + text + NUL; print ID / SN.
+            On(B(0x1D, 0x49, 0x44), 0, d => AnswerInfo("ID"));
+            On(B(0x1D, 0x49, 0x43), 0, d => AnswerInfo("NAME"));
+            On(B(0x1D, 0x49, 0x42), 0, d => AnswerInfo("FACTORY"));
+            On(P(0x53), 0, d => AnswerInfo("SN"));
+            On(P(0x4D), 0, d => AnswerInfo("MAC"));
+            OnText(P(0x64), "\0", t => Info["ID"] = t);
+            OnText(P(0x73), "\0", t => Info["SN"] = t);
+            OnText(P(0x63), "\0", t => Info["NAME"] = t);
+            OnText(P(0x62), "\0", t => Info["FACTORY"] = t);
+            OnText(P(0x6D), "\0", t => Info["MAC"] = t);
+            On(P(0x70, 0x44), 0, d => Log("prints ID: " + Info["ID"]));
+            On(P(0x70, 0x53), 0, d => Log("prints SN: " + Info["SN"]));
+            // Printer info, TSC form (same stored values).
+            On(A("ZZZGETID\r\n"), 0, d => AnswerInfo("ID"));
+            On(A("ZZZGETSN\r\n"), 0, d => AnswerInfo("SN"));
+            On(A("ZZZGETPRTNAME\r\n"), 0, d => AnswerInfo("NAME"));
+            On(A("ZZZGETFACTORY\r\n"), 0, d => AnswerInfo("FACTORY"));
+            OnText(A("ZZZSETID="), "\r\n", t => Info["ID"] = t);
+            OnText(A("ZZZSETSN="), "\r\n", t => Info["SN"] = t);
+            OnText(A("ZZZSETPRTNAME="), "\r\n", t => Info["NAME"] = t);
+            OnText(A("ZZZSETFACTORY="), "\r\n", t => Info["FACTORY"] = t);
+            On(A("ZZZPRINTID\r\n"), 0, d => Log("prints ID: " + Info["ID"]));
+            On(A("ZZZPRINTSN\r\n"), 0, d => Log("prints SN: " + Info["SN"]));
+            // Status. ESC DLE EOT n: one byte, fixed bits 0x12; n=1 offline 0x08; n=2 cover open 0x04, paper out 0x20;
+            // n=3 no errors; n=4 paper near end 0x0C, paper out 0x60.
+            On(B(0x10, 0x04), 1, d => Answer((byte)(0x12 | EscStatus(d[0]))));
+            // TSC ESC ! ?: one byte, 0x01 head (cover) open, 0x04 paper out, 0 ready.
+            On(B(0x1B, 0x21, 0x3F), 0, d => Answer((byte)((CoverOpen ? 0x01 : 0) | (PaperOut ? 0x04 : 0))));
+            // STAR ESC ACK SOH: this stand-in's own 4 bytes (ASB-like): [0] 0x04 = length, [1] 0x20 cover open | 0x08 offline,
+            // [2] 0 (no errors), [3] 0x08 paper out | 0x04 paper near end.
+            On(B(0x1B, 0x06, 0x01), 0, d => Answer(0x04, (byte)((CoverOpen ? 0x20 : 0) | (CoverOpen || PaperOut ? 0x08 : 0)), 0,
+                (byte)((PaperOut ? 0x08 : 0) | (PaperNearEnd ? 0x04 : 0))));
+            // Cash drawer: GS r 2 -> 0x01 closed, 0x00 open; ESC p m t1 t2 opens it.
+            On(B(0x1D, 0x72, 0x02), 0, d => Answer((byte)(DrawerOpen ? 0x00 : 0x01)));
+            On(B(0x1B, 0x70), 3, d => DrawerOpen = true);
+            // STAR code page query -> "#0,000" d "\n" 00 00; d (index 6) is '1' when the code page cannot be set.
+            On(B(0x1B, 0x23, 0x30, 0x3F, 0x30, 0x30, 0x30, 0x30, 0x0A, 0x00), 0, d => Answer(A("#0,000" + (CodePageLocked ? "1" : "0") + "\n\0\0")));
+            // Black mark: read the 10 bytes; set use, sensor left/center, auto locate, auto cut; GS ( F a m nL nH sets the
+            // print start (a=1) or cutter start (a=2); GS ( M 02 00 01 01 saves.
+            On(P(0xF4, 0x01, 0x52), 0, d => Answer(BlackMark));
+            On(P(0xF4, 0x01, 0x4F), 1, d => BlackMark[0] = d[0]);
+            On(P(0xF4, 0x01, 0x4C), 0, d => BlackMark[1] = 0);
+            On(P(0xF4, 0x01, 0x4D), 0, d => BlackMark[1] = 1);
+            On(P(0xF4, 0x01, 0x46), 1, d => BlackMark[2] = d[0]);
+            On(P(0xF4, 0x01, 0x43), 1, d => BlackMark[3] = d[0]);
+            On(B(0x1D, 0x28, 0x46, 0x04, 0x00), 4, d => Array.Copy(d, 1, BlackMark, d[0] == 1 ? 4 : 7, 3));
+            On(B(0x1D, 0x28, 0x4D, 0x02, 0x00), 2, d => Log("saves settings"));
+            // TSC U disk mode: 2 bytes, 0x08 in the first when writable.
+            On(A("ZZZUDISKWRITABLE\r\n"), 0, d => Answer((byte)(UDiskWritable ? 0x08 : 0), 0));
+            // GS v 0 m xL xH yL yH + raster data: consumed whole so the dots are not read as commands.
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(B(0x1D, 0x76, 0x30), rest =>
+            {
+                int length = rest.Length < 5 ? int.MaxValue : 5 + (rest[1] + rest[2] * 256) * (rest[3] + rest[4] * 256);
+                return rest.Length < length ? -1 : length;
+            }));
+        }
+
+        private int EscStatus(byte n)
+        {
+            switch (n)
+            {
+                case 1: return CoverOpen || PaperOut ? 0x08 : 0;
+                case 2: return (CoverOpen ? 0x04 : 0) | (PaperOut ? 0x20 : 0);
+                case 4: return (PaperNearEnd ? 0x0C : 0) | (PaperOut ? 0x60 : 0);
+                default: return 0;
+            }
+        }
+
+        /// <summary>A command of prefix and a fixed number of data bytes.</summary>
+        private void On(byte[] prefix, int length, Action<byte[]> act)
+        {
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(prefix, rest =>
+            {
+                if (rest.Length < length) return -1;
+                act(rest.Take(length).ToArray());
+                return length;
+            }));
+        }
+
+        /// <summary>A command of prefix, UTF-8 text and an end mark.</summary>
+        private void OnText(byte[] prefix, string end, Action<string> act)
+        {
+            byte[] mark = A(end);
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(prefix, rest =>
+            {
+                int i = IndexOf(rest, mark, 0);
+                if (i < 0) return -1;
+                act(Encoding.UTF8.GetString(rest, 0, i));
+                return i + mark.Length;
+            }));
+        }
+
+        private static byte[] B(params byte[] bytes) { return bytes; }
+
+        private static byte[] P(params byte[] code) { return EngineeringPrefix.Concat(code).ToArray(); }
+
+        private static byte[] A(string s) { return Encoding.UTF8.GetBytes(s); }
+
+        private static int IndexOf(byte[] data, byte[] part, int from)
+        {
+            for (int i = from; i + part.Length <= data.Length; i++)
+            {
+                if (StartsWith(data, i, part)) return i;
+            }
+            return -1;
+        }
+
+        private static bool StartsWith(byte[] data, int at, byte[] part)
+        {
+            for (int j = 0; j < part.Length && at + j < data.Length; j++)
+            {
+                if (data[at + j] != part[j]) return false;
+            }
+            return true;
+        }
+
+        private void AnswerInfo(string key)
+        {
+            Answer(new byte[] { 0x5F }.Concat(A(Info[key])).Concat(new byte[] { 0 }).ToArray());
+        }
+
+        private void Answer(params byte[] answer)
+        {
+            Log("answer " + Dump(answer));
+            stream.Write(answer, 0, answer.Length);
+        }
+
+        private void Serve()
+        {
+            while (true)
+            {
+                try
+                {
+                    client = listener.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return; // Stop() closed the listener
+                }
+                try
+                {
+                    Talk(client.GetStream());
+                }
+                catch (IOException)
+                {
+                    // the client went away, or Stop()
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                client.Close();
+            }
+        }
+
+        private void Talk(Stream s)
+        {
+            stream = s;
+            byte[] buffer = new byte[0];
+            byte[] chunk = new byte[4096];
+            int n;
+            while ((n = s.Read(chunk, 0, chunk.Length)) > 0)
+            {
+                byte[] got = chunk.Take(n).ToArray();
+                lock (received) received.AddRange(got);
+                Log("recv " + Dump(got));
+                buffer = buffer.Concat(got).ToArray();
+                buffer = buffer.Skip(Parse(buffer)).ToArray();
+            }
+        }
+
+        /// <summary>Runs the commands in buffer; returns how many bytes were used (a command not complete yet stays).</summary>
+        private int Parse(byte[] buffer)
+        {
+            int at = 0;
+            while (at < buffer.Length)
+            {
+                int used = 1; // unrecognised: printable data
+                foreach (KeyValuePair<byte[], Func<byte[], int>> h in handlers)
+                {
+                    if (!StartsWith(buffer, at, h.Key)) continue;
+                    if (buffer.Length - at < h.Key.Length) return at; // only the start of this command came yet
+                    int n = h.Value(buffer.Skip(at + h.Key.Length).ToArray());
+                    if (n < 0) return at;
+                    used = h.Key.Length + n;
+                    break;
+                }
+                at += used;
+            }
+            return at;
+        }
+
+        private static string Dump(byte[] data)
+        {
+            return string.Join(" ", data.Select(b => b.ToString("X2"))) + "  |" +
+                new string(data.Select(b => b >= 0x20 && b < 0x7F ? (char)b : '.').ToArray()) + "|";
+        }
+
+        private void Log(string line)
+        {
+            line = DateTime.Now.ToString("HH:mm:ss.fff ") + line;
+            lock (logLock)
+            {
+                Console.WriteLine(line);
+                if (logPath != null) File.AppendAllText(logPath, line + Environment.NewLine);
+            }
+        }
+    }
+}
