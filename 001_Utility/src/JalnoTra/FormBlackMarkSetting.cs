@@ -22,7 +22,7 @@ namespace JalnoTra
         private int MinPSP, MinCSP;
         private string TP803 = "TP801,POS80A,SMP-R381,MAX80III,STEP-5e,";
         private string TP805 = "TP805,POS80B,DT-210,SMP-R385,MPRINT G80,MAX80I,HKA80,";
-        private string TP806 = "TP806,POS80C,DT-230,SMP-R386,LORVITEC i9,MAX80II,STEP-5,";
+        private string TP806 = "TP806,POS80C,DT-230,SMP-R386,ELGIN i9,MAX80II,STEP-5,";
         private string DT = "DT-210,DT-230,";
         private string PrinterName = "";
         private bool isCustomer = true;

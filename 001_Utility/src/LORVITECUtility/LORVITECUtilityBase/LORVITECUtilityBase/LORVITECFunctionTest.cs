@@ -624,7 +624,7 @@ namespace JalnoTra
             btnCodePageSetting.Enabled = (GlobalConst.NIsbtnCodePageSetting.IndexOf(strPrinterName) == -1);
             btnParameterSetting.Enabled = (GlobalConst.IsbtnParameterSetting.IndexOf(strPrinterName) != -1);
             btnAdvancedSettings.Enabled = IsAdvancedSettings();
-            if (strPrinterName.IndexOf("LORVITEC") != -1)
+            if (strPrinterName.IndexOf("ELGIN") != -1)
             {
                 choiceToolStripMenuItem.Visible = false;
             }

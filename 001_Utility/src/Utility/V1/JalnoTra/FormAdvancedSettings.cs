@@ -200,7 +200,7 @@ namespace JalnoTra
                         return;
                     }
                    
-                    if (printer.ModelName == "LORVITEC i7")
+                    if (printer.ModelName == "ELGIN i7")
                     {
                         FormSetingDIP_Lorvitec FormSetingDIP_Lorvitec = new FormSetingDIP_Lorvitec();
                         FormSetingDIP_Lorvitec.SetPrinter(printer);
