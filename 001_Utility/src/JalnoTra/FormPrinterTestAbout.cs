@@ -1,0 +1,7 @@
+namespace JalnoTra
+{
+    public class FormPrinterTestAbout : System.Windows.Forms.Form
+    {
+        public FormPrinterTestAbout() { }
+    }
+}

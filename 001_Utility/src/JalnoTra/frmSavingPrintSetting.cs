@@ -1,0 +1,8 @@
+namespace JalnoTra
+{
+    public class frmSavingPrintSetting : System.Windows.Forms.Form
+    {
+        public frmSavingPrintSetting() { }
+        public void SetPrinter(BRITETO.Printer.BasePrinter printer) { }
+    }
+}
