@@ -36,6 +36,7 @@ namespace PrinterStandIn
         public bool DrawerOpen, CoverOpen, PaperOut, PaperNearEnd, CodePageLocked;
         public bool UDiskWritable = true;
         /// <summary>useBlackMark, sensorPos (0 left, 1 center), autoLocate, autoCut, print start sign, lo, hi, cut start sign, lo, hi.</summary>
+        public byte CodePage = 0;
         public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
 
         public StandInPrinter(int port, string protocol, string logPath = null)
@@ -120,6 +121,9 @@ namespace PrinterStandIn
             // Cash drawer: GS r 2 -> 0x01 closed, 0x00 open; ESC p m t1 t2 opens it.
             On(B(0x1D, 0x72, 0x02), 0, d => Answer((byte)(DrawerOpen ? 0x00 : 0x01)));
             On(B(0x1B, 0x70), 3, d => DrawerOpen = true);
+            // Default code page: P 54 -> 1 byte (the code page number); P 74 n sets it.
+            On(P(0x54), 0, d => Answer(CodePage));
+            On(P(0x74), 1, d => CodePage = d[0]);
             // STAR code page query -> "#0,000" d "\n" 00 00; d (index 6) is '1' when the code page cannot be set.
             On(B(0x1B, 0x23, 0x30, 0x3F, 0x30, 0x30, 0x30, 0x30, 0x0A, 0x00), 0, d => Answer(A("#0,000" + (CodePageLocked ? "1" : "0") + "\n\0\0")));
             // Black mark: read the 10 bytes; set use, sensor left/center, auto locate, auto cut; GS ( F a m nL nH sets the
