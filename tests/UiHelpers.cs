@@ -18,6 +18,13 @@ namespace Tests
     /// </summary>
     public static class Ui
     {
+        static Ui()
+        {
+            // The program keeps its files (printer list, logs) under the app-data path: a fresh one for the tests.
+            string home = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "utility-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+        }
+
         /// <summary>Runs body on a new STA thread and rethrows what it threw.</summary>
         public static void Sta(Action body)
         {
