@@ -37,6 +37,10 @@ namespace PrinterStandIn
         public bool UDiskWritable = true;
         /// <summary>useBlackMark, sensorPos (0 left, 1 center), autoLocate, autoCut, print start sign, lo, hi, cut start sign, lo, hi.</summary>
         public byte CodePage = 0;
+        /// <summary>NV graphics (FormManageImages) by key code: width and height in dots, raster data.</summary>
+        public Dictionary<string, (int Width, int Height, byte[] Data)> NvImages = new Dictionary<string, (int Width, int Height, byte[] Data)>();
+        /// <summary>F-mode bitmaps (FormDownloadImages), FS p numbers from 1: width and height in dots, column data.</summary>
+        public List<(int Width, int Height, byte[] Data)> FlashImages = new List<(int Width, int Height, byte[] Data)>();
         public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
 
         public StandInPrinter(int port, string protocol, string logPath = null)
@@ -138,12 +142,68 @@ namespace PrinterStandIn
             On(B(0x1D, 0x28, 0x4D, 0x02, 0x00), 2, d => Log("saves settings"));
             // TSC U disk mode: 2 bytes, 0x08 in the first when writable.
             On(A("ZZZUDISKWRITABLE\r\n"), 0, d => Answer((byte)(UDiskWritable ? 0x08 : 0), 0));
+            // FormManageImages: GS ( L pL pH m fn ... and GS 8 L p1..p4 m fn ... (NV graphics).
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(B(0x1D, 0x28, 0x4C), rest => NvGraphics(rest, 2)));
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(B(0x1D, 0x38, 0x4C), rest => NvGraphics(rest, 4)));
+            // FormDownloadImages: FS q n [xL xH yL yH d...]1..n replaces the F-mode bitmaps; FS p n m prints bitmap n.
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(B(0x1C, 0x71), DefineFlashImages));
+            On(B(0x1C, 0x70), 2, d => Log("prints flash image " + d[0] + (d[0] <= FlashImages.Count ? "" : " (not defined)")));
             // GS v 0 m xL xH yL yH + raster data: consumed whole so the dots are not read as commands.
             handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(B(0x1D, 0x76, 0x30), rest =>
             {
                 int length = rest.Length < 5 ? int.MaxValue : 5 + (rest[1] + rest[2] * 256) * (rest[3] + rest[4] * 256);
                 return rest.Length < length ? -1 : length;
             }));
+        }
+
+        /// <summary>NV graphics after GS ( L (size 2) or GS 8 L (size 4): fn 67 defines (raster), fn 64 answers the key codes
+        /// (37 70, "OK" and the pairs when there are images, NUL: all in one block), fn 69 prints, fn 66 deletes one, fn 65 all.</summary>
+        private int NvGraphics(byte[] rest, int size)
+        {
+            if (rest.Length < size) return -1;
+            int length = 0;
+            for (int i = 0; i < size; i++) length += rest[i] << (8 * i);
+            if (rest.Length < size + length) return -1;
+            byte[] d = rest.Skip(size).Take(length).ToArray(); // m fn ...
+            switch (d[1])
+            {
+                case 0x43:
+                    NvImages[Encoding.ASCII.GetString(d, 3, 2)] = (d[6] + d[7] * 256, d[8] + d[9] * 256, d.Skip(11).ToArray());
+                    Log("stores NV image " + Encoding.ASCII.GetString(d, 3, 2));
+                    break;
+                case 0x40:
+                    Answer(B(0x37, 0x70).Concat(NvImages.Count > 0 ? A("OK" + string.Concat(NvImages.Keys)) : new byte[0]).Concat(B(0)).ToArray());
+                    break;
+                case 0x45:
+                    string key = Encoding.ASCII.GetString(d, 2, 2);
+                    Log("prints NV image " + key + (NvImages.ContainsKey(key) ? "" : " (not defined)"));
+                    break;
+                case 0x42:
+                    NvImages.Remove(Encoding.ASCII.GetString(d, 2, 2));
+                    break;
+                case 0x41:
+                    NvImages.Clear();
+                    break;
+            }
+            return size + length;
+        }
+
+        private int DefineFlashImages(byte[] rest)
+        {
+            if (rest.Length < 1) return -1;
+            List<(int Width, int Height, byte[] Data)> images = new List<(int Width, int Height, byte[] Data)>();
+            int at = 1;
+            for (int i = 0; i < rest[0]; i++)
+            {
+                if (rest.Length < at + 4) return -1;
+                int x = rest[at] + rest[at + 1] * 256, y = rest[at + 2] + rest[at + 3] * 256;
+                if (rest.Length < at + 4 + x * y * 8) return -1;
+                images.Add((x * 8, y * 8, rest.Skip(at + 4).Take(x * y * 8).ToArray()));
+                at += 4 + x * y * 8;
+            }
+            FlashImages = images;
+            Log("stores " + images.Count + " flash images");
+            return at;
         }
 
         private int EscStatus(byte n)
