@@ -183,6 +183,7 @@ namespace BRITETO.EntLib.Ports
         public override void ClosePort()
         {
             client.Close();
+            client = null;
         }
 
         protected override void Write(byte[] data, int count)
