@@ -42,6 +42,16 @@ namespace PrinterStandIn
         /// <summary>F-mode bitmaps (FormDownloadImages), FS p numbers from 1: width and height in dots, column data.</summary>
         public List<(int Width, int Height, byte[] Data)> FlashImages = new List<(int Width, int Height, byte[] Data)>();
         public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
+        /// <summary>FormSettingEthernet: the board type answered to 12 43 42 (0x10/0x11 board, 0x12/0x13 server board, else none) and
+        /// its settings: IP 4, mask 4, gateway 4, MAC 6, DHCP 1, server port 2 (low first).</summary>
+        public byte EthernetBoard = 0x10;
+        public byte[] Ethernet = { 192, 168, 1, 100, 255, 255, 255, 0, 192, 168, 1, 1, 0x00, 0x1B, 0x10, 0xA2, 0xC3, 0xD5, 0, 0x8C, 0x23 };
+        /// <summary>FormCLSLearnFlag: 1 paper learned, 0 not. FormMaintenanceCounter: GS g counters by number.</summary>
+        public byte LearnFlag = 1;
+        public Dictionary<int, long> Counters = new Dictionary<int, long> { { 20, 0 }, { 21, 0 }, { 50, 0 } };
+        /// <summary>Last written by FormSetManufactureID, FormSetManufactureDate (yyyyMMdd), FormSetSecretKey (8 bytes).</summary>
+        public string ManufactureID = "", ManufactureDate = "";
+        public byte[] SecretKey = new byte[8];
 
         public StandInPrinter(int port, string protocol, string logPath = null)
         {
@@ -128,6 +138,20 @@ namespace PrinterStandIn
             // Default code page: P 54 -> 1 byte (the code page number); P 74 n sets it.
             On(P(0x54), 0, d => Answer(CodePage));
             On(P(0x74), 1, d => CodePage = d[0]);
+            // FormSettingEthernet / FormServerSettingEthernet: 12 43 42 -> board type; P E6 45 -> the 21 setting bytes; P E6 65 + 21 writes.
+            On(B(0x12, 0x43, 0x42), 0, d => Answer(EthernetBoard));
+            On(P(0xE6, 0x45), 0, d => Answer(Ethernet));
+            On(P(0xE6, 0x65), 21, d => Ethernet = d);
+            // FormCLSLearnFlag: P E6 46 -> the learn flag; P E6 66 clears it.
+            On(P(0xE6, 0x46), 0, d => Answer(LearnFlag));
+            On(P(0xE6, 0x66), 0, d => LearnFlag = 0);
+            // FormMaintenanceCounter: GS g 2 0 nL nH -> "_" decimal digits NUL; GS g 0 0 nL nH resets counter n.
+            On(B(0x1D, 0x67, 0x32), 3, d => Answer(new byte[] { 0x5F }.Concat(A(Counters[d[1] + d[2] * 256] + "\0")).ToArray()));
+            On(B(0x1D, 0x67, 0x30), 3, d => Counters[d[1] + d[2] * 256] = 0);
+            // FormSetManufactureID / Date / SecretKey: P E6 69 + text NUL, P E6 79 + yyyyMMdd NUL, P E6 6B + 8 key bytes.
+            OnText(P(0xE6, 0x69), "\0", t => ManufactureID = t);
+            OnText(P(0xE6, 0x79), "\0", t => ManufactureDate = t);
+            On(P(0xE6, 0x6B), 8, d => SecretKey = d);
             // STAR code page query -> "#0,000" d "\n" 00 00; d (index 6) is '1' when the code page cannot be set.
             On(B(0x1B, 0x23, 0x30, 0x3F, 0x30, 0x30, 0x30, 0x30, 0x0A, 0x00), 0, d => Answer(A("#0,000" + (CodePageLocked ? "1" : "0") + "\n\0\0")));
             // Black mark: read the 10 bytes; set use, sensor left/center, auto locate, auto cut; GS ( F a m nL nH sets the
