@@ -1,8 +1,12 @@
 namespace JalnoTra
 {
+    /// <summary>FormSetingIDSN for dealers: IsDealer gives what IsFactory gives (write, name and factory info kept in a file).</summary>
     public class FormSetingIDSN_Dealer : FormSetingIDSN
     {
-        public FormSetingIDSN_Dealer() { }
-        public bool IsDealer { get; set; }
+        public bool IsDealer
+        {
+            get { return IsFactory; }
+            set { IsFactory = value; }
+        }
     }
 }

@@ -28,6 +28,7 @@ namespace JalnoTra
             this.PrinterName = strPN;
             this.printer = print;
             this.WhichProtocol = intWhichProtocol;
+            isRAD = Program.ProgramType == "-RAD";
             CheckButtonRightsByPrinterType();
         }
 
