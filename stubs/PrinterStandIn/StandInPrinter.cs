@@ -35,6 +35,8 @@ namespace PrinterStandIn
         public byte[] Hardware = { 0x30, 0x05, 0x00, 0x00 };
         public bool DrawerOpen, CoverOpen, PaperOut, PaperNearEnd, CodePageLocked;
         public bool UDiskWritable = true;
+        /// <summary>The drawer does not open on ESC p (FormPrinterTest: cashDrawerIsNotOpened).</summary>
+        public bool DrawerStuck;
         /// <summary>useBlackMark, sensorPos (0 left, 1 center), autoLocate, autoCut, print start sign, lo, hi, cut start sign, lo, hi.</summary>
         public byte CodePage = 0;
         /// <summary>NV graphics (FormManageImages) by key code: width and height in dots, raster data.</summary>
@@ -134,7 +136,7 @@ namespace PrinterStandIn
                 (byte)((PaperOut ? 0x08 : 0) | (PaperNearEnd ? 0x04 : 0))));
             // Cash drawer: GS r 2 -> 0x01 closed, 0x00 open; ESC p m t1 t2 opens it.
             On(B(0x1D, 0x72, 0x02), 0, d => Answer((byte)(DrawerOpen ? 0x00 : 0x01)));
-            On(B(0x1B, 0x70), 3, d => DrawerOpen = true);
+            On(B(0x1B, 0x70), 3, d => DrawerOpen |= !DrawerStuck);
             // Default code page: P 54 -> 1 byte (the code page number); P 74 n sets it.
             On(P(0x54), 0, d => Answer(CodePage));
             On(P(0x74), 1, d => CodePage = d[0]);
