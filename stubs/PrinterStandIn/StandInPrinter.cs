@@ -44,6 +44,8 @@ namespace PrinterStandIn
         /// <summary>F-mode bitmaps (FormDownloadImages), FS p numbers from 1: width and height in dots, column data.</summary>
         public List<(int Width, int Height, byte[] Data)> FlashImages = new List<(int Width, int Height, byte[] Data)>();
         public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
+        /// <summary>Last file downloaded by FormDownloadFonts: keys FONT, RFID, WEBPAGE, or the TSC DOWNLOAD file name.</summary>
+        public Dictionary<string, byte[]> Downloaded = new Dictionary<string, byte[]>();
         /// <summary>FormSettingEthernet: the board type answered to 12 43 42 (0x10/0x11 board, 0x12/0x13 server board, else none) and
         /// its settings: IP 4, mask 4, gateway 4, MAC 6, DHCP 1, server port 2 (low first).</summary>
         public byte EthernetBoard = 0x10;
@@ -140,6 +142,28 @@ namespace PrinterStandIn
             // Default code page: P 54 -> 1 byte (the code page number); P 74 n sets it.
             On(P(0x54), 0, d => Answer(CodePage));
             On(P(0x74), 1, d => CodePage = d[0]);
+            // FormDownloadFonts: P 66 font / P 72 RFID / P 77 web page + length (4 bytes, low first) + data;
+            // TSC DOWNLOAD F,"NAME",size, + data. Consumed whole so the data is not read as commands.
+            foreach (var kind in new[] { (Code: (byte)0x66, Key: "FONT"), (Code: (byte)0x72, Key: "RFID"), (Code: (byte)0x77, Key: "WEBPAGE") })
+            {
+                handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(P(kind.Code), rest =>
+                {
+                    int length = rest.Length < 4 ? int.MaxValue : 4 + BitConverter.ToInt32(rest, 0);
+                    if (rest.Length < length) return -1;
+                    Downloaded[kind.Key] = rest.Skip(4).Take(length - 4).ToArray();
+                    return length;
+                }));
+            }
+            handlers.Add(new KeyValuePair<byte[], Func<byte[], int>>(A("DOWNLOAD F,\""), rest =>
+            {
+                string head = Encoding.ASCII.GetString(rest, 0, Math.Min(rest.Length, 300));
+                int quote = head.IndexOf("\","), comma = quote < 0 ? -1 : head.IndexOf(',', quote + 2);
+                if (comma < 0) return -1;
+                int length = comma + 1 + int.Parse(head.Substring(quote + 2, comma - quote - 2));
+                if (rest.Length < length) return -1;
+                Downloaded[head.Substring(0, quote)] = rest.Skip(comma + 1).Take(length - comma - 1).ToArray();
+                return length;
+            }));
             // FormSettingEthernet / FormServerSettingEthernet: 12 43 42 -> board type; P E6 45 -> the 21 setting bytes; P E6 65 + 21 writes.
             On(B(0x12, 0x43, 0x42), 0, d => Answer(EthernetBoard));
             On(P(0xE6, 0x45), 0, d => Answer(Ethernet));
