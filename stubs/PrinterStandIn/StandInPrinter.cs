@@ -44,6 +44,15 @@ namespace PrinterStandIn
         /// <summary>F-mode bitmaps (FormDownloadImages), FS p numbers from 1: width and height in dots, column data.</summary>
         public List<(int Width, int Height, byte[] Data)> FlashImages = new List<(int Width, int Height, byte[] Data)>();
         public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
+        /// <summary>FormSetingAD: paper sensor AD, its threshold, black mark sensor AD, its threshold.</summary>
+        public byte[] AD = { 0xB4, 0x60, 0x9C, 0x50 };
+        /// <summary>frmSavingPrintSetting: reduce line spacing, blank feed, barcode height (0 off, 1 on).</summary>
+        public byte[] Saving = { 0, 0, 0 };
+        /// <summary>Label style (0 receipt, 1 gap, 2 black mark), paper width (0 58 mm, 1 80 mm), USB mode (0 printer class, 1 virtual COM).</summary>
+        public byte LabelStyle = 0, PaperWidth = 1, UsbMode = 0;
+        /// <summary>FormSetingDIP: the DIP byte; DipHardware answers that the switches are hardware; DipRefuse refuses writes.</summary>
+        public byte Dip = 0x05;
+        public bool DipHardware, DipRefuse;
         /// <summary>Last file downloaded by FormDownloadFonts: keys FONT, RFID, WEBPAGE, or the TSC DOWNLOAD file name.</summary>
         public Dictionary<string, byte[]> Downloaded = new Dictionary<string, byte[]>();
         /// <summary>FormSettingEthernet: the board type answered to 12 43 42 (0x10/0x11 board, 0x12/0x13 server board, else none) and
@@ -139,6 +148,25 @@ namespace PrinterStandIn
             // Cash drawer: GS r 2 -> 0x01 closed, 0x00 open; ESC p m t1 t2 opens it.
             On(B(0x1D, 0x72, 0x02), 0, d => Answer((byte)(DrawerOpen ? 0x00 : 0x01)));
             On(B(0x1B, 0x70), 3, d => DrawerOpen |= !DrawerStuck);
+            // Advanced settings (FormSetingAD, frmSavingPrintSetting, FormLabelStyleSetting, FormSetPaperWidth, FormUSBSetting,
+            // FormSetingDIP): P E5 + upper-case letter reads, P E5 + lower-case letter + bytes writes.
+            On(P(0xE5, 0x41), 0, d => Answer(AD));
+            On(P(0xE5, 0x61), 2, d => { AD[1] = d[0]; AD[3] = d[1]; });
+            On(P(0xE5, 0x53), 0, d => Answer(Saving));
+            On(P(0xE5, 0x73), 3, d => Saving = d);
+            On(P(0xE5, 0x4C), 0, d => Answer(LabelStyle));
+            On(P(0xE5, 0x6C), 1, d => LabelStyle = d[0]);
+            On(P(0xE5, 0x57), 0, d => Answer(PaperWidth));
+            On(P(0xE5, 0x77), 1, d => PaperWidth = d[0]);
+            On(P(0xE5, 0x55), 0, d => Answer(UsbMode));
+            On(P(0xE5, 0x75), 1, d => UsbMode = d[0]);
+            // DIP: answers (1 hardware / 0 software, the byte); a write is answered 0 done or 1 refused.
+            On(P(0xE5, 0x44), 0, d => Answer((byte)(DipHardware ? 1 : 0), Dip));
+            On(P(0xE5, 0x64), 1, d =>
+            {
+                if (!DipRefuse) Dip = d[0];
+                Answer((byte)(DipRefuse ? 1 : 0));
+            });
             // Default code page: P 54 -> 1 byte (the code page number); P 74 n sets it.
             On(P(0x54), 0, d => Answer(CodePage));
             On(P(0x74), 1, d => CodePage = d[0]);

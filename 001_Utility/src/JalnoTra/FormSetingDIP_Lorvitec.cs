@@ -1,8 +1,7 @@
 namespace JalnoTra
 {
-    public class FormSetingDIP_Lorvitec : System.Windows.Forms.Form
+    /// <summary>The DIP switches of the ELGIN i7 (LORVITEC i7): the same switches and commands as FormSetingDIP.</summary>
+    public class FormSetingDIP_Lorvitec : FormSetingDIP
     {
-        public FormSetingDIP_Lorvitec() { }
-        public void SetPrinter(BRITETO.Printer.BasePrinter printer) { }
     }
 }

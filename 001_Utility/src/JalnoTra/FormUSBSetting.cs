@@ -1,8 +1,10 @@
 namespace JalnoTra
 {
-    public class FormUSBSetting : System.Windows.Forms.Form
+    public class FormUSBSetting : FormSettingBytes
     {
-        public FormUSBSetting() { }
-        public void SetPrinter(BRITETO.Printer.BasePrinter printer) { }
+        public FormUSBSetting()
+            : base("USB mode", 0x55, MyResources.USBSettingError, new[] { "USB mode", "USB printer class", "Virtual COM port" })
+        {
+        }
     }
 }

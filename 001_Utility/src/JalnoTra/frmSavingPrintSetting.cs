@@ -1,8 +1,14 @@
 namespace JalnoTra
 {
-    public class frmSavingPrintSetting : System.Windows.Forms.Form
+    /// <summary>Paper-saving print: reduce line spacing, blank feed and barcode height, each off or on.</summary>
+    public class frmSavingPrintSetting : FormSettingBytes
     {
-        public frmSavingPrintSetting() { }
-        public void SetPrinter(BRITETO.Printer.BasePrinter printer) { }
+        public frmSavingPrintSetting()
+            : base("Paper saving", 0x53, MyResources.SavingSettingError,
+                new[] { "Reduce line spacing", "Off", "On" },
+                new[] { "Reduce blank feed", "Off", "On" },
+                new[] { "Reduce barcode height", "Off", "On" })
+        {
+        }
     }
 }

@@ -1,8 +1,12 @@
+using JalnoTra;
+
 namespace BRITETO.Printer
 {
-    public class FormSetPaperWidth : System.Windows.Forms.Form
+    public class FormSetPaperWidth : FormSettingBytes
     {
-        public FormSetPaperWidth() { }
-        public void SetPrinter(BRITETO.Printer.BasePrinter printer) { }
+        public FormSetPaperWidth()
+            : base("Paper width", 0x57, MyResources.SavingSettingError, new[] { "Paper width", "58 mm", "80 mm" })
+        {
+        }
     }
 }

@@ -1,8 +1,14 @@
+using JalnoTra;
+
 namespace BRITETO.PrinterSetting
 {
-    public class FormLabelStyleSetting : System.Windows.Forms.Form
+    /// <summary>The paper the printer feeds: receipt, label with gap or label with black mark.</summary>
+    public class FormLabelStyleSetting : FormSettingBytes
     {
-        public FormLabelStyleSetting() { }
-        public void SetPrinter(BRITETO.Printer.BasePrinter printer) { }
+        public FormLabelStyleSetting()
+            : base("Label style", 0x4C, MyResources.SavingSettingError,
+                new[] { "Paper type", "Receipt (continuous)", "Label with gap", "Label with black mark" })
+        {
+        }
     }
 }
