@@ -44,6 +44,10 @@ namespace PrinterStandIn
         /// <summary>F-mode bitmaps (FormDownloadImages), FS p numbers from 1: width and height in dots, column data.</summary>
         public List<(int Width, int Height, byte[] Data)> FlashImages = new List<(int Width, int Height, byte[] Data)>();
         public byte[] BlackMark = { 1, 0, 0, 1, 0, 0, 0, 0, 0, 0 };
+        /// <summary>FormSetting: density, speed, cutter, buzzer, baud rate (indexes); a buzzer where Hardware byte1 has 0x08.
+        /// FormDIPSettingPPTII_A: its DIP byte (0x01 cutter, 0x02 buzzer, bits 2-3 density, bits 4-5 baud rate).</summary>
+        public byte[] Parameters = { 3, 2, 1, 1, 4 };
+        public byte PptiiDip = 0x35;
         /// <summary>FormSetingAD: paper sensor AD, its threshold, black mark sensor AD, its threshold.</summary>
         public byte[] AD = { 0xB4, 0x60, 0x9C, 0x50 };
         /// <summary>frmSavingPrintSetting: reduce line spacing, blank feed, barcode height (0 off, 1 on).</summary>
@@ -170,6 +174,13 @@ namespace PrinterStandIn
             // Default code page: P 54 -> 1 byte (the code page number); P 74 n sets it.
             On(P(0x54), 0, d => Answer(CodePage));
             On(P(0x74), 1, d => CodePage = d[0]);
+            // FormSetting: P F3 52 -> Parameters; P F3 57 k n sets Parameters[k]; P F3 50 n switches the protocol (0 ESC, 1 TSC).
+            // FormDIPSettingPPTII_A: P F3 44 -> PptiiDip; P F3 64 b sets it.
+            On(P(0xF3, 0x52), 0, d => Answer(Parameters));
+            On(P(0xF3, 0x57), 2, d => Parameters[d[0]] = d[1]);
+            On(P(0xF3, 0x50), 1, d => Protocol = Protocols[d[0]]);
+            On(P(0xF3, 0x44), 0, d => Answer(PptiiDip));
+            On(P(0xF3, 0x64), 1, d => PptiiDip = d[0]);
             // FormDownloadFonts: P 66 font / P 72 RFID / P 77 web page + length (4 bytes, low first) + data;
             // TSC DOWNLOAD F,"NAME",size, + data. Consumed whole so the data is not read as commands.
             foreach (var kind in new[] { (Code: (byte)0x66, Key: "FONT"), (Code: (byte)0x72, Key: "RFID"), (Code: (byte)0x77, Key: "WEBPAGE") })

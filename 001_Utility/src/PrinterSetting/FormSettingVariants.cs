@@ -1,5 +1,7 @@
 namespace BRITETO.PrinterSetting
 {
+    // The parameter dialog under each name btnParameterSetting opens by model: nothing known tells how these models'
+    // parameters differ from FormSetting's, so each is FormSetting (the EII and SM-L300 ones are given the protocol).
     public class FormSetting_106B : FormSetting { }
     public class FormSetting_106B_SF : FormSetting { }
     public class FormSetting_118 : FormSetting { }
