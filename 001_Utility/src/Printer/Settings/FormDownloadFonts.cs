@@ -10,6 +10,7 @@ namespace BRITETO.Printer.Settings
     /// <summary>
     /// Sends a file to the printer in packets: a font (type ""), RFID data ("RFID"), the Ethernet web page ("WebPage"),
     /// or a TSC font (isTSC: DOWNLOAD F,"NAME",size, + data). ESC kinds: P + 66 font / 72 RFID / 77 web page + the length (4 bytes, low first) + data.
+    /// Firmware ("DFU", FormDFUUpdata) goes without a header.
     /// </summary>
     public class FormDownloadFonts : Form
     {
@@ -84,12 +85,12 @@ namespace BRITETO.Printer.Settings
                     return;
                 }
                 string model = printer.ModelName + ",";
-                byte[] header = isTSC
+                byte[] header = type == "DFU" ? new byte[0] : isTSC
                     ? Encoding.ASCII.GetBytes("DOWNLOAD F,\"" + Path.GetFileName(txtFile.Text.Trim()) + "\"," + data.Length + ",")
                     : printer.UnionArray(BasePrinter.Engineering(type == "RFID" ? (byte)0x72 : type == "WebPage" ? (byte)0x77 : (byte)0x66),
                         BitConverter.GetBytes(data.Length));
                 bool delay = (type == "WebPage" ? GlobalConst.PPTII_ADownloadWebPageDelay : GlobalConst.PPTII_ADownloadFontsDelay).Contains(model);
-                int packetSize = PacketSize(printer.ModelName);
+                int packetSize = type == "DFU" && GlobalConst.DFUPacketSize512.Contains(model) ? 512 : PacketSize(printer.ModelName);
                 progressBar1.Maximum = Math.Max(1, (data.Length + packetSize - 1) / packetSize);
                 progressBar1.Value = 0;
                 stopping = false;
@@ -107,6 +108,7 @@ namespace BRITETO.Printer.Settings
                 }
                 finally
                 {
+                    printer.ClosePort();
                     btnStart.Enabled = true;
                 }
             }
@@ -152,7 +154,7 @@ namespace BRITETO.Printer.Settings
             this.MinimizeBox = false;
             this.Name = "FormDownloadFonts";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = type == "RFID" ? "RFID" : type == "WebPage" ? "Web Page" : "Font Download";
+            this.Text = type == "RFID" ? "RFID" : type == "WebPage" ? "Web Page" : type == "DFU" ? "Firmware Update" : "Font Download";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
