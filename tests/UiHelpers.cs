@@ -42,7 +42,7 @@ namespace Tests
 
         /// <summary>
         /// Runs action; each window that opens meanwhile is handed, once, to onDialog (run inside the window's
-        /// modal loop), which reads and closes it. The default closes it. Returns the texts of the windows seen.
+        /// modal loop) when it is the newest open window, and onDialog reads and closes it. The default closes it. Returns the texts of the windows seen.
         /// </summary>
         public static List<string> Answer(Action action, Action<Form> onDialog = null)
         {
@@ -51,13 +51,12 @@ namespace Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                // Only the newest window: one that opens a message box while it loads is handed on after it has loaded.
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (form != null && form.Visible && seen.Add(form))
                 {
-                    if (form.Visible && seen.Add(form))
-                    {
-                        texts.Add(Text(form));
-                        form.BeginInvoke(new MethodInvoker(() => (onDialog ?? (f => f.Close()))(form)));
-                    }
+                    texts.Add(Text(form));
+                    form.BeginInvoke(new MethodInvoker(() => (onDialog ?? (f => f.Close()))(form)));
                 }
             };
             timer.Start();
