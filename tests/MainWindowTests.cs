@@ -133,6 +133,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ComPortReachesThePrinterThroughAPseudoTerminal()
+        {
+            using (Printer stand = new Printer("TSC"))
+            {
+                string link = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tty" + stand.StandIn.Port);
+                using (System.Diagnostics.Process socat = System.Diagnostics.Process.Start("socat",
+                    "pty,link=" + link + ",raw,echo=0 tcp:127.0.0.1:" + stand.StandIn.Port))
+                {
+                    for (int i = 0; i < 50 && !System.IO.File.Exists(link); i++) System.Threading.Thread.Sleep(100);
+                    BasePrinter printer = PrinterUtility.CreatePrinterObject("LPQ80");
+                    printer.SetPortsettings(new PortSettings { PortType = "COM", ComName = link, BaudRate = 115200 });
+                    Assert.Equal(1, printer.IsESCProtocol());
+                    Assert.Equal(stand.StandIn.Info["ID"], printer.GetPrinterAnyInfo(Command.GetIDStringTSC));
+                    socat.Kill();
+                }
+            }
+        }
+
+        [Fact]
         public void ReadsAndProtocolQueryOnAnLptPortGetNothing()
         {
             string file = System.IO.Path.GetTempFileName();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Net.Sockets;
@@ -126,38 +127,85 @@ namespace BRITETO.EntLib.Ports
     public class ComPort : BasePort
     {
         private SerialPort port;
+        // A pseudo terminal (e.g. socat's), which Mono's SerialPort cannot open as it sets the modem lines: used as a plain stream.
+        private FileStream tty;
+        private IAsyncResult pending;
+        private readonly byte[] ttyBuffer = new byte[4096];
+        private readonly Queue<byte> ttyReceived = new Queue<byte>();
 
         public ComPort(IPortSettings settings) : base(settings) { }
 
-        public override bool IsOpen { get { return port != null && port.IsOpen; } }
+        public override bool IsOpen { get { return tty != null || port != null && port.IsOpen; } }
 
         public override void OpenPort()
         {
             port = new SerialPort(settings.ComName, settings.BaudRate);
-            port.Open();
+            try
+            {
+                port.Open();
+            }
+            catch (IOException) when (settings.ComName.StartsWith("/"))
+            {
+                port = null;
+                tty = new FileStream(settings.ComName, FileMode.Open, FileAccess.ReadWrite);
+            }
         }
 
         public override void ClosePort()
         {
-            port.Close();
+            if (tty == null)
+            {
+                port.Close();
+                return;
+            }
+            tty.Close();
+            tty = null;
+            pending = null;
+            ttyReceived.Clear();
         }
 
         protected override void Write(byte[] data, int count)
         {
-            port.Write(data, 0, count);
+            if (tty == null)
+            {
+                port.Write(data, 0, count);
+                return;
+            }
+            tty.Write(data, 0, count);
+            tty.Flush();
         }
 
         protected override int Read(byte[] buffer, int offset, int count)
         {
-            port.ReadTimeout = ReadTimeout;
-            try
+            if (tty == null)
             {
-                return port.Read(buffer, offset, count);
+                port.ReadTimeout = ReadTimeout;
+                try
+                {
+                    return port.Read(buffer, offset, count);
+                }
+                catch (TimeoutException)
+                {
+                    return 0;
+                }
             }
-            catch (TimeoutException)
+            if (ttyReceived.Count == 0)
             {
-                return 0;
+                pending = pending ?? tty.BeginRead(ttyBuffer, 0, ttyBuffer.Length, null, null);
+                if (!pending.AsyncWaitHandle.WaitOne(ReadTimeout))
+                {
+                    return 0;
+                }
+                int n = tty.EndRead(pending);
+                pending = null;
+                for (int i = 0; i < n; i++) ttyReceived.Enqueue(ttyBuffer[i]);
             }
+            int got = 0;
+            while (got < count && ttyReceived.Count > 0)
+            {
+                buffer[offset + got++] = ttyReceived.Dequeue();
+            }
+            return got;
         }
     }
 
