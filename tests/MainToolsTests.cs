@@ -56,6 +56,43 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("AR5C", "btnRFID", "RFID")]
+        [InlineData("PPTII-A(ETH)", "btnDownloadWebPage", "WEBPAGE")]
+        public void AdvancedSettingsDownloadsRfidDataAndTheWebPage(string model, string button, string key)
+        {
+            byte[] data = Enumerable.Range(0, 700).Select(i => (byte)i).ToArray();
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, data);
+            using (Printer printer = new Printer())
+            {
+                Ui.Sta(() =>
+                {
+                    Program.ProgramType = "-Factory";
+                    using (FormFunctionTest main = new FormFunctionTest(new[] { "-Factory" }))
+                    {
+                        main.Show();
+                        printer.Select(Ui.Find<ucPrinterListWithConfigure>(main, "ucPrinterListWithConfigure1"), model);
+                        Ui.Answer(Ui.Find<Button>(main, "btnAdvancedSettings").PerformClick, advanced =>
+                        {
+                            Ui.Answer(Ui.Find<Button>(advanced, button).PerformClick, f =>
+                            {
+                                if (f is FormDownloadFonts)
+                                {
+                                    Ui.Find<TextBox>(f, "txtFile").Text = file;
+                                    Ui.Find<Button>(f, "btnStart").PerformClick();
+                                }
+                                f.Close();
+                            });
+                            advanced.Close();
+                        });
+                    }
+                });
+                Wait(() => printer.StandIn.Downloaded.ContainsKey(key));
+                Assert.Equal(data, printer.StandIn.Downloaded[key]);
+            }
+        }
+
+        [Theory]
         [InlineData("ESC", "AR5C", 5)]
         [InlineData("ESC", "TP806", 2)]
         [InlineData("TSC", "DP-24", 2)]

@@ -40,12 +40,17 @@ namespace Tests
             if (error != null) throw new Exception("UI thread failed", error);
         }
 
+        // How deep Answer calls are nested on this thread: only the innermost one answers windows.
+        [ThreadStatic]
+        private static int depth;
+
         /// <summary>
         /// Runs action; each window that opens meanwhile is handed, once, to onDialog (run inside the window's
         /// modal loop) when it is the newest open window, and onDialog reads and closes it. The default closes it. Returns the texts of the windows seen.
         /// </summary>
         public static List<string> Answer(Action action, Action<Form> onDialog = null)
         {
+            int level = ++depth;
             List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -53,15 +58,18 @@ namespace Tests
             {
                 // Only the newest window: one that opens a message box while it loads is handed on after it has loaded.
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault();
-                if (form != null && form.Visible && seen.Add(form))
+                if (level == depth && form != null && form.Visible && seen.Add(form))
                 {
                     texts.Add(Text(form));
-                    form.BeginInvoke(new MethodInvoker(() => (onDialog ?? (f => f.Close()))(form)));
+                    // Answered from a timer of its own: Mono fires no timer again while its tick runs.
+                    System.Windows.Forms.Timer once = new System.Windows.Forms.Timer { Interval = 1 };
+                    once.Tick += (s2, e2) => { once.Stop(); once.Dispose(); (onDialog ?? (f => f.Close()))(form); };
+                    once.Start();
                 }
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); depth--; }
             return texts;
         }
 
