@@ -40,19 +40,28 @@ namespace Tests
             {
                 Ui.Sta(() =>
                 {
+                    Program.ProgramType = "-Customer";
                     ucPrinterListWithConfigure list;
                     using (FormFunctionTest main = Open(out list))
                     {
                         int before = list.dtPrinters.Rows.Count;
-                        Ui.Answer(() => Ui.Find<Button>(list, "btnAdd").PerformClick(), f =>
+                        foreach (string model in new[] { "MPD2", "TP806" })
                         {
-                            Ui.Find<ComboBox>(f, "cmbModel").SelectedItem = "TP806";
-                            Ui.Find<ComboBox>(f, "cmbPortType").SelectedItem = "TCPIP";
-                            Ui.Find<TextBox>(f, "txtIPAddress").Text = "127.0.0.1";
-                            Ui.Find<NumericUpDown>(f, "numTcpPort").Value = printer.StandIn.Port;
-                            Ui.Click(f, "OK");
-                        });
-                        Assert.Equal(before + 1, list.dtPrinters.Rows.Count);
+                            Ui.Answer(() => Ui.Find<Button>(list, "btnAdd").PerformClick(), f =>
+                            {
+                                Ui.Find<ComboBox>(f, "cmbModel").SelectedItem = model;
+                                Ui.Find<ComboBox>(f, "cmbPortType").SelectedItem = "TCPIP";
+                                Ui.Find<TextBox>(f, "txtIPAddress").Text = "127.0.0.1";
+                                Ui.Find<NumericUpDown>(f, "numTcpPort").Value = printer.StandIn.Port;
+                                Ui.Click(f, "OK");
+                            });
+                        }
+                        Assert.Equal(before + 2, list.dtPrinters.Rows.Count);
+                        Assert.Equal(before + 1, list.lstPrinter.SelectedIndex);
+                        Ui.Answer(() => Ui.Find<Button>(list, "btnEdit").PerformClick(), f => Ui.Click(f, "OK"));
+                        Assert.Equal(before + 1, list.lstPrinter.SelectedIndex);
+                        Assert.False(Ui.Find<Button>(main, "btnParameterSetting").Enabled); // TP806's rights, not no model's
+                        Assert.True(Ui.Find<Button>(main, "btnCodePageSetting").Enabled);
                     }
                     using (FormFunctionTest main = Open(out list))
                     {
@@ -62,6 +71,8 @@ namespace Tests
                         Assert.Contains(Ui.Answer(check.PerformClick), t => t.Contains(MyResources.IsNormal));
                         printer.StandIn.Stop();
                         Assert.Contains(Ui.Answer(check.PerformClick), t => t.Contains(MyResources.ConnectError));
+                        Ui.Answer(() => Ui.Find<Button>(list, "btnDelete").PerformClick());
+                        list.lstPrinter.SelectedIndex = list.dtPrinters.Rows.Count - 1;
                         Ui.Answer(() => Ui.Find<Button>(list, "btnDelete").PerformClick());
                     }
                 });

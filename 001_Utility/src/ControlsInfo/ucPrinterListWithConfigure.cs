@@ -108,7 +108,9 @@ namespace BRITETO.ControlsInfo.Res
                     dtPrinters.Rows.Add(row);
                     lstPrinter.SelectedIndex = dtPrinters.Rows.Count - 1;
                 }
+                int index = lstPrinter.SelectedIndex;
                 Save();
+                lstPrinter.SelectedIndex = index;
             }
             else if (sender == btnDelete && SelectedPrinter())
             {
