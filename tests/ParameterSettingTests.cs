@@ -69,6 +69,24 @@ namespace Tests
                 });
         }
 
+        [Fact]
+        public void StarPrinterAnswersTheJobAfterParameterSetting()
+        {
+            using (Printer printer = new Printer("STAR"))
+                WithMain(printer, "MPTEII", main =>
+                {
+                    printer.StandIn.CodePage = 2;
+                    OpenSetting(main, f => { });
+                    string shown = null;
+                    Ui.Answer(() => Ui.Find<Button>(main, "btnCodePageSetting").PerformClick(), f =>
+                    {
+                        if (f is FormCodeTableSetting) shown = Ui.Find<TextBox>(f, "txtCurrent").Text;
+                        f.Close();
+                    });
+                    Assert.Equal("2", shown);
+                });
+        }
+
         [Theory]
         [InlineData("MPD2", "ESC", typeof(FormSetting_MPD2))]
         [InlineData("R42", "ESC", typeof(FormSetting_R42))]

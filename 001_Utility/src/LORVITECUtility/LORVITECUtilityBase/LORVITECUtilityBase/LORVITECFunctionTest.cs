@@ -492,6 +492,8 @@ namespace JalnoTra
 
         private void SetCurrentPrinter()
         {
+            if (printer != null && printer.IsPortOpen)
+                printer.ClosePort();
             printer = PrinterUtility.CreatePrinterObject(this.ucPrinterListWithConfigure1.GetCurrentPrinterType());
             printer.SetPortsettings(this.ucPrinterListWithConfigure1.GetCurrentPortSettings());
             if (printer.PortType != "TCPIP")
