@@ -26,7 +26,7 @@ namespace JalnoTra
             {
                 if (sender == btnClear)
                 {
-                    byte[] clear = { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xE6, 0x66 };
+                    byte[] clear = BasePrinter.Engineering(0xE6, 0x66);
                     printer.WriteData(clear, clear.Length);
                 }
                 else if (sender == btnClose)
@@ -34,7 +34,7 @@ namespace JalnoTra
                     Close();
                     return;
                 }
-                byte[] cmd = { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xE6, 0x46 };
+                byte[] cmd = BasePrinter.Engineering(0xE6, 0x46);
                 byte[] flag = new byte[1];
                 printer.WriteData(cmd, cmd.Length);
                 if (printer.ReadData(ref flag) != 1)

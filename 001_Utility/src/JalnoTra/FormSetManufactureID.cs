@@ -52,7 +52,7 @@ namespace JalnoTra
             bool opened = !printer.IsPortOpen;
             try
             {
-                byte[] cmd = printer.UnionArray(new byte[] { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xE6, code }, data);
+                byte[] cmd = printer.UnionArray(BasePrinter.Engineering(0xE6, code), data);
                 printer.WriteData(cmd, cmd.Length);
                 MessageBox.Show(MyResources.SavingSettingOK);
             }

@@ -46,7 +46,7 @@ namespace JalnoTra
                     string[] boards = { MyResources.EthernetBoard1, MyResources.EthernetBoard2, MyResources.EthernetBoard3, MyResources.EthernetBoard4 };
                     lblBoard.Text = board[0] >= 0x10 && board[0] <= 0x13 ? boards[board[0] - 0x10] : MyResources.nOInterFaceBoard;
 
-                    byte[] cmd = { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xE6, 0x45 };
+                    byte[] cmd = BasePrinter.Engineering(0xE6, 0x45);
                     byte[] read = new byte[settings.Length];
                     printer.WriteData(cmd, cmd.Length);
                     if (printer.ReadData(ref read) != read.Length)
@@ -63,7 +63,7 @@ namespace JalnoTra
                     {
                         return;
                     }
-                    byte[] cmd = printer.UnionArray(new byte[] { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xE6, 0x65 }, settings);
+                    byte[] cmd = printer.UnionArray(BasePrinter.Engineering(0xE6, 0x65), settings);
                     printer.WriteData(cmd, cmd.Length);
                     MessageBox.Show(MyResources.SavingSettingOK);
                 }

@@ -42,7 +42,7 @@ namespace BRITETO.PrinterSetting
                         MessageBox.Show(MyResources.SettingNoModify);
                         return;
                     }
-                    byte[] cmd = { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xF3, 0x64, dip };
+                    byte[] cmd = BasePrinter.Engineering(0xF3, 0x64, dip);
                     printer.WriteData(cmd, cmd.Length);
                     MessageBox.Show(ReadDIP() && bRead == dip ? MyResources.writeDIPSuccess : MyResources.writeDIPFailure);
                 }
@@ -64,7 +64,7 @@ namespace BRITETO.PrinterSetting
 
         private bool ReadDIP()
         {
-            byte[] cmd = { 0x12, 0xB9, 0xA4, 0xB3, 0xCC, 0xC3, 0xFC, 0xC1, 0xEE, 0xF3, 0x44 };
+            byte[] cmd = BasePrinter.Engineering(0xF3, 0x44);
             byte[] answer = new byte[1];
             printer.WriteData(cmd, cmd.Length);
             if (printer.ReadData(ref answer) != 1)
