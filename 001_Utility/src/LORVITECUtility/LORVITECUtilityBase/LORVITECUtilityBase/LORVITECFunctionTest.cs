@@ -166,7 +166,7 @@ namespace JalnoTra
                         {
                             if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && WhichProtocol == 2)
                             {
-                                if (printer.IsPortOpen)
+                                if (!printer.IsPortOpen)
                                     printer.OpenPort();
                                 byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x00 };
                                 printer.WriteData(preCommands,4);
@@ -178,7 +178,7 @@ namespace JalnoTra
                             fm.ShowDialog();
                             if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && WhichProtocol == 2)
                             {
-                                if (printer.IsPortOpen)
+                                if (!printer.IsPortOpen)
                                     printer.OpenPort();
                                 byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x01 };
                                 printer.WriteData(preCommands, 4);
@@ -188,7 +188,7 @@ namespace JalnoTra
                         {
                             if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && WhichProtocol == 2)
                             {
-                                if (printer.IsPortOpen)
+                                if (!printer.IsPortOpen)
                                     printer.OpenPort();
                                 byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x00 };
                                 printer.WriteData(preCommands, 4);
@@ -200,7 +200,7 @@ namespace JalnoTra
                             fm.ShowDialog();
                             if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && WhichProtocol == 2)
                             {
-                                if (printer.IsPortOpen)
+                                if (!printer.IsPortOpen)
                                     printer.OpenPort();
                                 byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x01 };
                                 printer.WriteData(preCommands, 4);
@@ -330,7 +330,7 @@ namespace JalnoTra
                         int iWhichProtocolconst = printer.iWhichProtocol;
                         if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && printer.iWhichProtocol == ESC_PROTOCOL)
                         {
-                            if (printer.IsPortOpen)
+                            if (!printer.IsPortOpen)
                                 printer.OpenPort();
                             printer.iWhichProtocol = STAR_PROTOCOL;
                             byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x01 };
@@ -344,7 +344,7 @@ namespace JalnoTra
 
                         if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && iWhichProtocolconst == ESC_PROTOCOL)
                         {
-                            if (printer.IsPortOpen)
+                            if (!printer.IsPortOpen)
                                 printer.OpenPort();
                             printer.iWhichProtocol = ESC_PROTOCOL;
                             byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x00 };
@@ -398,7 +398,7 @@ namespace JalnoTra
                             int iWhichProtocolconst = printer.iWhichProtocol;
                             if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1)
                             {
-                                if (printer.IsPortOpen)
+                                if (!printer.IsPortOpen)
                                     printer.OpenPort();
                                 printer.iWhichProtocol = ESC_PROTOCOL;
                                 byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x00 };
@@ -408,7 +408,7 @@ namespace JalnoTra
                             fm.ShowDialog();
                             if (iWhichProtocolconst == STAR_PROTOCOL)
                             {
-                                if (printer.IsPortOpen)
+                                if (!printer.IsPortOpen)
                                     printer.OpenPort();
                                 printer.iWhichProtocol = STAR_PROTOCOL;
                                 byte[] preCommands = new byte[] { 0x1b, 0x1b, 0x80, 0x01 };

@@ -102,7 +102,7 @@ namespace JalnoTra
                    
                     if (BRITETO.Printer.GlobalConst.StarProtocol.IndexOf(this.PrinterName) != -1)
                     {
-                        if (printer.IsPortOpen)
+                        if (!printer.IsPortOpen)
                             printer.OpenPort();
                         byte[] dateA = new byte[4] { 27, 27, (byte)0x80, 0 };
                         printer.WriteData(dateA, 4);
@@ -116,7 +116,7 @@ namespace JalnoTra
 
                     if (BRITETO.Printer.GlobalConst.StarProtocol.IndexOf(this.PrinterName) != -1)
                     {
-                        if (printer.IsPortOpen)
+                        if (!printer.IsPortOpen)
                             printer.OpenPort();
                         byte[] dateB = new byte[4] { 27, 27, (byte)0x80, 1 };
                         printer.WriteData(dateB, 4);
@@ -132,7 +132,7 @@ namespace JalnoTra
                    
                     if (BRITETO.Printer.GlobalConst.StarProtocol.IndexOf(this.PrinterName) != -1)
                     {
-                        if (printer.IsPortOpen)
+                        if (!printer.IsPortOpen)
                             printer.OpenPort();
                         byte[] dateA = new byte[4] { 27, 27, 0x80, 0 };
                         printer.WriteData(dateA, 4);
@@ -146,7 +146,7 @@ namespace JalnoTra
 
                     if (BRITETO.Printer.GlobalConst.StarProtocol.IndexOf(this.PrinterName) != -1)
                     {
-                        if (printer.IsPortOpen)
+                        if (!printer.IsPortOpen)
                             printer.OpenPort();
                         byte[] dateB = new byte[4] { 27, 27, 0x80, 1 };
                         printer.WriteData(dateB, 4);
@@ -330,7 +330,7 @@ namespace JalnoTra
 
                     if (BRITETO.Printer.GlobalConst.StarProtocol.IndexOf(this.PrinterName) != -1)
                     {
-                        if (printer.IsPortOpen)
+                        if (!printer.IsPortOpen)
                             printer.OpenPort();
                         if (this.WhichProtocol == STAR_PROTOCOL)
                             printer.SetSTARProtocol(false);
@@ -342,7 +342,7 @@ namespace JalnoTra
 
                     if (BRITETO.Printer.GlobalConst.StarProtocol.IndexOf(this.PrinterName) != -1)
                     {
-                        if (printer.IsPortOpen)
+                        if (!printer.IsPortOpen)
                             printer.OpenPort();
                         if (this.WhichProtocol == STAR_PROTOCOL)
                             printer.SetSTARProtocol(true);
