@@ -70,12 +70,13 @@ namespace Tests
         }
 
         [Fact]
-        public void ADOnOneWayPortSaysSoAndDoesNotRead()
+        public void ADOnOneWayPortSaysSoDoesNotReadAndWritesBothTypedThresholds()
         {
             string lpt = Path.GetTempFileName();
             BasePrinter printer = new BasePrinter("TP801");
             printer.SetPortsettings(new PortSettings { PortType = "LPT", LptName = lpt });
             List<string> texts = null;
+            bool blackMarkEnabled = false;
             Ui.Sta(() =>
             {
                 FormSetingAD ad = new FormSetingAD();
@@ -83,10 +84,23 @@ namespace Tests
                 {
                     ad.SetPrinter(printer, !printer.SupportBidi);
                     ad.ShowDialog();
+                }, f =>
+                {
+                    if (f == ad)
+                    {
+                        TextBox blackMark = Ui.Find<TextBox>(f, "txtBlackMarkThreshold");
+                        blackMarkEnabled = blackMark.Enabled;
+                        Ui.Find<TextBox>(f, "txtPaperThreshold").Text = "50";
+                        blackMark.Text = "99";
+                        Click(f, "btnWrite");
+                    }
+                    f.Close();
                 });
             });
             Assert.Contains(texts, t => t.Contains(MyResources.LPTNotSupportReadAD));
-            Assert.Equal(0, new FileInfo(lpt).Length);
+            Assert.True(blackMarkEnabled);
+            printer.ClosePort();
+            Assert.Equal(BasePrinter.Engineering(0xE5, 0x61, 50, 99), File.ReadAllBytes(lpt));
             File.Delete(lpt);
         }
 

@@ -102,6 +102,56 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(1, 1, 40)] // centre sensor, -5 mm: the sensor radio fires no change, yet the model's minimum holds
+        [InlineData(0, 0, 1)]  // one dot, 0.125 mm: a fraction of a millimetre
+        public void BlackMarkShowsTheStoredStartPositions(byte centre, byte sign, byte dots)
+        {
+            using (Printer printer = new Printer())
+            {
+                printer.StandIn.BlackMark = new byte[] { 1, centre, 0, 1, sign, dots, 0, 0, 16, 0 };
+                string start = null, cutter = null;
+                List<string> texts = Advanced(printer, "-Factory", "TP806", f =>
+                {
+                    if (f is FormAdvancedSettings) Click(f, "btnBlackMarkSetting");
+                    else if (f is FormBlackMarkSetting)
+                    {
+                        start = Ui.Find<TextBox>(f, "txtPrintStartPosition").Text;
+                        cutter = Ui.Find<TextBox>(f, "txtCutterStartPosition").Text;
+                        Ui.Find<TextBox>(f, "txtPrintStartPosition").Text = "5-";
+                    }
+                });
+                Assert.Equal(((sign == 1 ? -1 : 1) * dots * 0.125).ToString(), start);
+                Assert.Equal("2", cutter);
+                Assert.Equal(2, texts.Count);
+            }
+        }
+
+        [Fact]
+        public void IdSnOutsideTheFactoryReadsNameAndFactoryInfoFromThePrinter()
+        {
+            using (Printer printer = new Printer())
+            {
+                string name = null, factory = null;
+                Ui.Sta(() =>
+                {
+                    BRITETO.Printer.BasePrinter prn = new BRITETO.Printer.BasePrinter("TP806");
+                    prn.SetPortsettings(new BRITETO.EntLib.Ports.PortSettings { PortType = "TCPIP", IPAddress = "127.0.0.1", TcpPort = printer.StandIn.Port });
+                    using (FormSetingIDSN f = new FormSetingIDSN())
+                    {
+                        f.SetPrinter(prn);
+                        f.IsFactory = false;
+                        f.checkIsBoxChecked(true);
+                        f.DoAction(FormSetingIDSN.Action.Read);
+                        name = Ui.Find<TextBox>(f, "txtPrinterName").Text;
+                        factory = Ui.Find<TextBox>(f, "txtFactoryInfo").Text;
+                    }
+                });
+                Assert.Equal(printer.StandIn.Info["NAME"], name);
+                Assert.Equal(printer.StandIn.Info["FACTORY"], factory);
+            }
+        }
+
         [Fact]
         public void HardwareBitsAreWrittenAndReadBackAndTheBlackMarkBitGatesBlackMarkSetting()
         {
@@ -141,8 +191,13 @@ namespace Tests
                     if (f is FormAdvancedSettings) Click(f, "ButtonIDSN");
                     else if (f is FormSetingIDSN)
                     {
-                        TextBox id = Ui.Find<TextBox>(f, "txtPrinterID"), name = Ui.Find<TextBox>(f, "txtPrinterName");
+                        TextBox id = Ui.Find<TextBox>(f, "txtPrinterID"), name = Ui.Find<TextBox>(f, "txtPrinterName"),
+                            factory = Ui.Find<TextBox>(f, "txtFactoryInfo");
                         Assert.Equal(p.Info["SN"], Ui.Find<TextBox>(f, "txtPrinterSN").Text);
+                        name.Text = "";
+                        factory.Text = "F" + role;
+                        Click(f, "btnWrite", "btnClear", "btnRead");
+                        Assert.Equal("F" + role, factory.Text);
                         id.Text = "ID" + role;
                         name.Text = "NAME" + role;
                         Click(f, "btnWrite", "btnClear", "btnRead");

@@ -80,6 +80,7 @@ namespace JalnoTra
                     rdoCenter.Checked = bArrRead[1] == 0 ? false : true;
                     chkBlackMarkAutoLocate.Checked = bArrRead[2] == 0 ? false : true;
                     chkAutoCutPaper.Checked = bArrRead[3] == 0 ? false : true;
+                    BlackMarkPositinChanged(sender, e);
                     txtPrintStartPosition.Text = ((bArrRead[5] + bArrRead[6] * 256) * 0.125).ToString();
                     if (bArrRead[4] == 1)
                     {
@@ -90,8 +91,6 @@ namespace JalnoTra
                     {
                         txtCutterStartPosition.Text = "-" + txtCutterStartPosition.Text;
                     }
-
-                    BlackMarkPositinChanged(sender, e);
                 }
                 else if (sender == btnWrite)
                 {
@@ -128,22 +127,22 @@ namespace JalnoTra
                         tempData[12] = (byte)(chkAutoCutPaper.Checked ? 1 : 0);
                         sendData = printer.UnionArray(tempData, sendData);
                     }
-                    if (bArrRead[4] != (int.Parse(txtPrintStartPosition.Text) < 0 ? 1 : 0) || bArrRead[5] + bArrRead[6] * 256 != Math.Abs(int.Parse(txtPrintStartPosition.Text)) * 8)
+                    if (bArrRead[4] != (double.Parse(txtPrintStartPosition.Text) < 0 ? 1 : 0) || bArrRead[5] + bArrRead[6] * 256 != Math.Abs(double.Parse(txtPrintStartPosition.Text)) * 8)
                     {
-                        int value = int.Parse(txtPrintStartPosition.Text) * 8;
+                        int value = (int)Math.Round(double.Parse(txtPrintStartPosition.Text) * 8);
                         tempData = new byte[] { 0x1D, 0x28, 0x46, 0x04, 0x00, 0x01, 0x00, 0x00, 0x00 }; 
-                        tempData[6] = (byte)(value > 0 ? 0 : 1);
+                        tempData[6] = (byte)(value < 0 ? 1 : 0);
                         value = Math.Abs(value);
                         tempData[7] = (byte)(value % 256);
                         tempData[8] = (byte)(value / 256);
                         sendData = printer.UnionArray(sendData, tempData);
                         isSetCenter = true;
                     }
-                    if (bArrRead[7] != (int.Parse(txtCutterStartPosition.Text) < 0 ? 1 : 0) || bArrRead[8] + bArrRead[9] * 256 != Math.Abs(int.Parse(txtCutterStartPosition.Text)) * 8)
+                    if (bArrRead[7] != (double.Parse(txtCutterStartPosition.Text) < 0 ? 1 : 0) || bArrRead[8] + bArrRead[9] * 256 != Math.Abs(double.Parse(txtCutterStartPosition.Text)) * 8)
                     {
-                        int value = int.Parse(txtCutterStartPosition.Text) * 8;
+                        int value = (int)Math.Round(double.Parse(txtCutterStartPosition.Text) * 8);
                         tempData = new byte[] { 0x1D, 0x28, 0x46, 0x04, 0x00, 0x02, 0x00, 0x00, 0x00 }; 
-                        tempData[6] = (byte)(value > 0 ? 0 : 1);
+                        tempData[6] = (byte)(value < 0 ? 1 : 0);
                         value = Math.Abs(value);
                         tempData[7] = (byte)(value % 256);
                         tempData[8] = (byte)(value / 256);
@@ -174,7 +173,7 @@ namespace JalnoTra
         private void BlackMarkPositinChanged(object sender, EventArgs e)
         {
             
-                if (TP803.Contains(PrinterName) || TP806.Contains(PrinterName))
+                if (TP803.Contains(PrinterName + ",") || TP806.Contains(PrinterName + ","))
                 {
                     if (rdoLeft.Checked)
                     {
@@ -189,7 +188,7 @@ namespace JalnoTra
                         MinPSP = -15; MinCSP = -30;
                     }
                 }
-                else if (TP805.Contains(PrinterName))
+                else if (TP805.Contains(PrinterName + ","))
                 {
                     lblPSP.Text = "(>=-14mm)";
                     lblCSP.Text = "(>=-25mm)";
@@ -209,16 +208,17 @@ namespace JalnoTra
         }
         private void CheckValue(object sender, EventArgs e)
         {
+            double value;
             if (sender == txtPrintStartPosition)
             {
-                if (txtPrintStartPosition.Text.Trim()!="-" && txtPrintStartPosition.Text.Trim().Length>0 && int.Parse(txtPrintStartPosition.Text.Trim()) < MinPSP)
+                if (txtPrintStartPosition.Text.Trim()!="-" && txtPrintStartPosition.Text.Trim().Length>0 && double.TryParse(txtPrintStartPosition.Text.Trim(), out value) && value < MinPSP)
                 {
                     txtPrintStartPosition.Text = MinPSP.ToString();
                 }
             }
             else if (sender == txtCutterStartPosition)
             {
-                if (txtCutterStartPosition.Text.Trim() != "-" && txtCutterStartPosition.Text.Trim().Length > 0 && int.Parse(txtCutterStartPosition.Text.Trim()) < MinCSP)
+                if (txtCutterStartPosition.Text.Trim() != "-" && txtCutterStartPosition.Text.Trim().Length > 0 && double.TryParse(txtCutterStartPosition.Text.Trim(), out value) && value < MinCSP)
                 {
                     txtCutterStartPosition.Text = MinCSP.ToString();
                 }

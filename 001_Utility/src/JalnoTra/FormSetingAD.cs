@@ -7,7 +7,8 @@ namespace JalnoTra
 {
     /// <summary>
     /// The paper sensors' AD values: P E5 41 answers the paper sensor AD, its threshold, the black mark sensor AD, its threshold;
-    /// P E5 61 + the two thresholds writes them. The black mark threshold only the factory may change.
+    /// P E5 61 + the two thresholds writes them. The black mark threshold only the factory may change, but where nothing can be
+    /// read (a one-way port) both are typed.
     /// </summary>
     public class FormSetingAD : Form
     {
@@ -75,7 +76,7 @@ namespace JalnoTra
 
         private void FormSetingAD_Load(object sender, EventArgs e)
         {
-            txtBlackMarkThreshold.Enabled = isFactory;
+            txtBlackMarkThreshold.Enabled = isFactory || noRead;
             btnRead.Enabled = !noRead;
             if (!noRead)
             {

@@ -167,7 +167,7 @@ namespace JalnoTra
                     if (isFactory)
                     {
                         string temScr = File.ReadAllText(SaveFilePath);
-                        info = (temScr.Trim().IndexOf(',') > 0 ? temScr : ",").Split(',');
+                        info = (temScr.Trim().IndexOf(',') >= 0 ? temScr : ",").Split(',');
                     }
                     if (checkPrintID.Checked)
                     {
@@ -179,7 +179,7 @@ namespace JalnoTra
                     }
                     if (checkPrinterName.Checked)
                     {
-                        if (rdoPNF.Checked)
+                        if (rdoPNF.Checked && isFactory)
                         {
                             txtPrinterName.Text = info[0];
                         }
@@ -191,7 +191,7 @@ namespace JalnoTra
                     }
                     if (checkFactoryInfo.Checked)
                     {
-                        if (rdoFIF.Checked)
+                        if (rdoFIF.Checked && isFactory)
                         {
                             txtFactoryInfo.Text = info[1];
                         }
@@ -264,8 +264,10 @@ namespace JalnoTra
                         File.WriteAllText(SaveFilePath, txtPrinterName.Text.Trim() + "," + txtFactoryInfo.Text.Trim());
                         MessageBox.Show("Command is Send.");
                     }
-                    catch (Exception)
-                    { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     break;
 
                 case FormSetingIDSN.Action.Print:
