@@ -131,6 +131,7 @@ namespace JalnoTra
                         fSt.WhichProtocol = whichProtocol;
                         fSt.SetPrinter(printer);
                         fSt.ShowDialog();
+                        fSt.Dispose();
                     }
                     else
                     {
@@ -138,6 +139,7 @@ namespace JalnoTra
                         fSt.WhichProtocol = whichProtocol;
                         fSt.SetPrinter(printer);
                         fSt.ShowDialog();
+                        fSt.Dispose();
                     }
 
                 }
@@ -147,12 +149,14 @@ namespace JalnoTra
                     fp.IsESC = whichProtocol;
                     fp.SetPrinter(printer);
                     fp.ShowDialog();
+                    fp.Dispose();
                 }
                 else if (sender == this.btn2DCodeTest)
                 {
                     Form2DCodeTest fp = new Form2DCodeTest();
                     fp.SetPrinter(printer);
                     fp.ShowDialog();
+                    fp.Dispose();
                 }
                 else
                 {
@@ -213,7 +217,8 @@ namespace JalnoTra
                                     break;
                             }
 
-                            printer.WriteData(btCodepage, btCodepage.Length);
+                            if (btCodepage != null)
+                                printer.WriteData(btCodepage, btCodepage.Length);
                         }
                     }
                     else if (sender == this.btnBarcodeTest)

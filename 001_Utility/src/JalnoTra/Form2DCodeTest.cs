@@ -19,7 +19,7 @@ namespace JalnoTra
         {
             this.printer = printer;
             string model = printer.ModelName + ",";
-            rbQRCode.Visible = BRITETO.Printer.GlobalConst.NCapQRCode.IndexOf(model) == -1;
+            rbQRCode.Visible = rbQRCode.Checked = BRITETO.Printer.GlobalConst.NCapQRCode.IndexOf(model) == -1;
             rbPDF417.Visible = BRITETO.Printer.GlobalConst.CapPDF417.IndexOf(model) != -1;
             rbPDF417.Checked = !rbQRCode.Visible && rbPDF417.Visible;
         }

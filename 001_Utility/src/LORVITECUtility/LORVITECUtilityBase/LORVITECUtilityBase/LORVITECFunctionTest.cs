@@ -632,7 +632,7 @@ namespace JalnoTra
             }
             else
             {
-                chineseToolStripMenuItem.Visible = true;
+                choiceToolStripMenuItem.Visible = true;
             }
             if( strPrinterName.IndexOf("MPRINT G80")!=-1)
                 {
@@ -788,6 +788,7 @@ namespace JalnoTra
                     FWUpgrade = new byte[] { 0x1D, 0x75, 0x55, 0xAA };
                     printer.OpenPort();
                     printer.WriteData(FWUpgrade, FWUpgrade.Length);
+                    printer.ClosePort();
                     return;
                 }
                 else if (GlobalConst.DFU_Command.IndexOf(strPrinterName) != -1)
@@ -820,12 +821,16 @@ namespace JalnoTra
                 new StringBuilder(""), new StringBuilder(Environment.CurrentDirectory + "\\FWUpdate\\"), 1);
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 if (GlobalConst.TP_Serial.IndexOf(strPrinterName) != -1)
                 {
                     ShellExecute(IntPtr.Zero, new StringBuilder("Open"), new StringBuilder("Dfu Update Tool"),
                     new StringBuilder(""), new StringBuilder(Environment.CurrentDirectory + "\\FWUpdate\\"), 1);
+                }
+                else
+                {
+                    CurrentProvider.ExceptionHandler.ProcessException(this, ex);
                 }
             }
         }
