@@ -88,6 +88,7 @@ namespace BRITETO.ControlsInfo.Res
                 }
                 if (fm.ShowDialog(this) != DialogResult.OK)
                 {
+                    fm.Dispose();
                     return;
                 }
                 PortSettings settings = fm.PortSettings;
@@ -103,6 +104,7 @@ namespace BRITETO.ControlsInfo.Res
                 row["IPAddress"] = settings.IPAddress;
                 row["TcpPort"] = settings.TcpPort;
                 row["Text"] = fm.Model + " | " + settings;
+                fm.Dispose();
                 if (sender == btnAdd)
                 {
                     dtPrinters.Rows.Add(row);

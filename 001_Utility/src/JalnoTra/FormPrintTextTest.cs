@@ -75,7 +75,7 @@ namespace JalnoTra
                     string label = "SIZE 60 mm,40 mm\r\nGAP 2 mm,0 mm\r\nCLS\r\n";
                     for (int i = 0; i < txtText.Lines.Length; i++)
                     {
-                        label += "TEXT 20," + (20 + i * 30) + ",\"TSS24.BF2\",0,1,1,\"" + txtText.Lines[i] + "\"\r\n";
+                        label += "TEXT 20," + (20 + i * 30) + ",\"TSS24.BF2\",0,1,1,\"" + txtText.Lines[i].Replace("\"", "\\[\"]") + "\"\r\n";
                     }
                     data = PrinterEncoding().GetBytes(label + "PRINT 1,1\r\n");
                     printer.WriteData(data, data.Length);

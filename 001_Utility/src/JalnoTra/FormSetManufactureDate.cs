@@ -12,7 +12,7 @@ namespace JalnoTra
 
         protected override byte[] Data()
         {
-            return Encoding.ASCII.GetBytes(dtpDate.Value.ToString("yyyyMMdd") + "\0");
+            return Encoding.ASCII.GetBytes(dtpDate.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "\0");
         }
 
         private void InitializeComponent()
