@@ -220,10 +220,18 @@ namespace BRITETO.EntLib.Ports
         public override void OpenPort()
         {
             client = new TcpClient();
-            if (!client.ConnectAsync(settings.IPAddress, settings.TcpPort).Wait(3000))
+            try
+            {
+                if (!client.ConnectAsync(settings.IPAddress, settings.TcpPort).Wait(3000))
+                {
+                    throw new IOException("Timed out connecting to " + settings.IPAddress + ":" + settings.TcpPort);
+                }
+            }
+            catch (Exception)
             {
                 client.Close();
-                throw new IOException("Timed out connecting to " + settings.IPAddress + ":" + settings.TcpPort);
+                client = null;
+                throw;
             }
             client.NoDelay = true;
         }

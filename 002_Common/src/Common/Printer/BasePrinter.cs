@@ -87,7 +87,7 @@ namespace BRITETO.Printer
         public int ReadTimeout
         {
             get { return readTimeout; }
-            set { readTimeout = value; port.ReadTimeout = value; }
+            set { readTimeout = value; if (port != null) port.ReadTimeout = value; }
         }
 
         public bool IsPortOpen { get { return port != null && port.IsOpen; } }
