@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class AdvancedSettings5bTests
+    public class EthernetAndFactorySettingsTests
     {
         /// <summary>Main window (role, model on the stand-in) -> btnAdvancedSettings -> button; job gets the program's dialog
         /// that opens (then it is closed); message boxes are closed. Returns the texts of the windows seen.</summary>

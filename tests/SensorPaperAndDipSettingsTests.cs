@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class AdvancedSettings5aTests
+    public class SensorPaperAndDipSettingsTests
     {
         /// <summary>Main window (factory) on the stand-in, advanced settings, its button; job gets the dialog it opens.</summary>
         private static List<string> Open(Printer printer, string model, string button, Action<Form> job)
