@@ -104,8 +104,8 @@ namespace JalnoTra
                     {
                         if (!printer.IsPortOpen)
                             printer.OpenPort();
-                        byte[] dateA = new byte[4] { 27, 27, (byte)0x80, 0 };
-                        printer.WriteData(dateA, 4);
+                        byte[] starOff = new byte[4] { 27, 27, 0x80, 0 };
+                        printer.WriteData(starOff, 4);
                     }
 
                     FormSetingIDSN frmSettingIDSN = new FormSetingIDSN();
@@ -118,8 +118,8 @@ namespace JalnoTra
                     {
                         if (!printer.IsPortOpen)
                             printer.OpenPort();
-                        byte[] dateB = new byte[4] { 27, 27, (byte)0x80, 1 };
-                        printer.WriteData(dateB, 4);
+                        byte[] starOn = new byte[4] { 27, 27, 0x80, 1 };
+                        printer.WriteData(starOn, 4);
                     }
                 }
                 else if (sender == btnIDSN)
@@ -134,8 +134,8 @@ namespace JalnoTra
                     {
                         if (!printer.IsPortOpen)
                             printer.OpenPort();
-                        byte[] dateA = new byte[4] { 27, 27, 0x80, 0 };
-                        printer.WriteData(dateA, 4);
+                        byte[] starOff = new byte[4] { 27, 27, 0x80, 0 };
+                        printer.WriteData(starOff, 4);
                     }
                     FormSetingIDSN_Dealer frmSettingIDSN_Dealer = new FormSetingIDSN_Dealer();
                     frmSettingIDSN_Dealer.SetPrinter(printer);
@@ -148,8 +148,8 @@ namespace JalnoTra
                     {
                         if (!printer.IsPortOpen)
                             printer.OpenPort();
-                        byte[] dateB = new byte[4] { 27, 27, 0x80, 1 };
-                        printer.WriteData(dateB, 4);
+                        byte[] starOn = new byte[4] { 27, 27, 0x80, 1 };
+                        printer.WriteData(starOn, 4);
                     }
                 }
                 else if (sender == btnSellPrint)
@@ -203,9 +203,9 @@ namespace JalnoTra
                    
                     if (printer.ModelName == "ELGIN i7")
                     {
-                        FormSetingDIP_Lorvitec FormSetingDIP_Lorvitec = new FormSetingDIP_Lorvitec();
-                        FormSetingDIP_Lorvitec.SetPrinter(printer);
-                        FormSetingDIP_Lorvitec.ShowDialog();
+                        FormSetingDIP_Lorvitec frmSetingDIP_Lorvitec = new FormSetingDIP_Lorvitec();
+                        frmSetingDIP_Lorvitec.SetPrinter(printer);
+                        frmSetingDIP_Lorvitec.ShowDialog();
                     }
                     else
                     {
@@ -226,25 +226,25 @@ namespace JalnoTra
                     {
                         printer.OpenPort();
                     }
-                    byte[] dateW = new byte[3];
-                    byte[] dateR = new byte[1];
-                    dateW[0] = 0x12; dateW[1] = 0x43; dateW[2] = 0x42;
-                    printer.WriteData(dateW, dateW.Length);
+                    byte[] command = new byte[3];
+                    byte[] answer = new byte[1];
+                    command[0] = 0x12; command[1] = 0x43; command[2] = 0x42;
+                    printer.WriteData(command, command.Length);
                     System.Threading.Thread.Sleep(100);
-                    dateR = new byte[1];
-                    int count = printer.ReadDataS(ref dateR, 0, 1);
+                    answer = new byte[1];
+                    int count = printer.ReadDataS(ref answer, 0, 1);
                     if (count == 0)
                     {
                         MessageBox.Show("Read Error!"); return;
                     }
-                    if (dateR[0] == 0x10 || dateR[0] == 0x11)
+                    if (answer[0] == 0x10 || answer[0] == 0x11)
                     {
                         FormSettingEthernet frmSettingEthernet = new FormSettingEthernet();
                         frmSettingEthernet.SetPrinter(printer);
                         frmSettingEthernet.IsRAD = this.isRAD;
                         frmSettingEthernet.ShowDialog();
                     }
-                    else if (dateR[0] == 0x12 || dateR[0] == 0x13)
+                    else if (answer[0] == 0x12 || answer[0] == 0x13)
                     {
                         FormServerSettingEthernet frmSettingServerEthernet = new FormServerSettingEthernet();
                         frmSettingServerEthernet.SetPrinter(printer);
@@ -265,8 +265,8 @@ namespace JalnoTra
                         {
                             printer.OpenPort();
                         }
-                        byte[] dateW = new byte[] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'L', (byte)'E', (byte)'A', (byte)'R', (byte)'N', (byte)'\r', (byte)'\n' };
-                        printer.WriteData(dateW, dateW.Length);
+                        byte[] command = new byte[] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'L', (byte)'E', (byte)'A', (byte)'R', (byte)'N', (byte)'\r', (byte)'\n' };
+                        printer.WriteData(command, command.Length);
                     }
                 }
                 else if (sender == btnCLSLearnFlag)
@@ -291,9 +291,9 @@ namespace JalnoTra
                             {
                                 printer.OpenPort();
                             }
-                            byte[] dateW = new byte[2];
-                            dateW[0] = 0x12; dateW[1] = 0x52;
-                            printer.WriteData(dateW, dateW.Length);
+                            byte[] command = new byte[2];
+                            command[0] = 0x12; command[1] = 0x52;
+                            printer.WriteData(command, command.Length);
                             MessageBox.Show(MyResources.sendCodeSuccess);
                         }
                         else if (WhichProtocol == TSC_PROTOCOL)
@@ -302,8 +302,8 @@ namespace JalnoTra
                             {
                                 printer.OpenPort();
                             }
-                            byte[] dateW = new byte[] { 27, 33, (byte)'R' };
-                            printer.WriteData(dateW, dateW.Length);
+                            byte[] command = new byte[] { 27, 33, (byte)'R' };
+                            printer.WriteData(command, command.Length);
                             MessageBox.Show(MyResources.sendCodeSuccess);
                         }
                     }
@@ -391,14 +391,14 @@ namespace JalnoTra
                         {
                             printer.OpenPort();
                         }
-                        byte[] dateW = new byte[] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'U', (byte)'D', (byte)'I', (byte)'S', (byte)'K',(byte)'W',(byte)'R',(byte)'I',(byte)'T',(byte)'A',(byte)'B',(byte)'L',(byte)'E', (byte)'\r', (byte)'\n' };
-                        printer.WriteData(dateW, dateW.Length);
+                        byte[] command = new byte[] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'U', (byte)'D', (byte)'I', (byte)'S', (byte)'K',(byte)'W',(byte)'R',(byte)'I',(byte)'T',(byte)'A',(byte)'B',(byte)'L',(byte)'E', (byte)'\r', (byte)'\n' };
+                        printer.WriteData(command, command.Length);
                         System.Threading.Thread.Sleep(50);
 
-                        byte[] dateR = new byte[2];
-                        if (printer.ReadData(ref dateR, 0, dateR.Length, 3) > 0)
+                        byte[] answer = new byte[2];
+                        if (printer.ReadData(ref answer, 0, answer.Length, 3) > 0)
                         {
-                            if ((dateR[0] & 0x08) > 0)
+                            if ((answer[0] & 0x08) > 0)
                                 System.Windows.Forms.MessageBox.Show("U盘模式启用成功！");
                             else
                                 System.Windows.Forms.MessageBox.Show("U盘模式启用失败！", "警告", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

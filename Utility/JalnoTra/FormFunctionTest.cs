@@ -327,7 +327,7 @@ namespace JalnoTra
                             MessageBox.Show(MyResources.NoTSCFunction);
                             return;
                         }
-                        int iWhichProtocolconst = printer.iWhichProtocol;
+                        int protocolBefore = printer.iWhichProtocol;
                         if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && printer.iWhichProtocol == ESC_PROTOCOL)
                         {
                             if (!printer.IsPortOpen)
@@ -342,7 +342,7 @@ namespace JalnoTra
                         fm.ShowDialog();
 
 
-                        if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && iWhichProtocolconst == ESC_PROTOCOL)
+                        if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1 && protocolBefore == ESC_PROTOCOL)
                         {
                             if (!printer.IsPortOpen)
                                 printer.OpenPort();
@@ -395,7 +395,7 @@ namespace JalnoTra
                         }
                         else if (WhichProtocol == STAR_PROTOCOL)
                         {
-                            int iWhichProtocolconst = printer.iWhichProtocol;
+                            int protocolBefore = printer.iWhichProtocol;
                             if (GlobalConst.StarProtocol.IndexOf(strPrinterName) != -1)
                             {
                                 if (!printer.IsPortOpen)
@@ -406,7 +406,7 @@ namespace JalnoTra
                             }
                             BRITETO.Printer.Settings.FormDownloadFonts fm = new BRITETO.Printer.Settings.FormDownloadFonts(printer);
                             fm.ShowDialog();
-                            if (iWhichProtocolconst == STAR_PROTOCOL)
+                            if (protocolBefore == STAR_PROTOCOL)
                             {
                                 if (!printer.IsPortOpen)
                                     printer.OpenPort();
@@ -565,26 +565,22 @@ namespace JalnoTra
 
         private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "en-US";
-            CurrentCulture(culture);
+            CurrentCulture("en-US");
         }
 
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "zh-CN";
-            CurrentCulture(culture);
+            CurrentCulture("zh-CN");
         }
 
         private void PortugueseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "pt-BR";
-            CurrentCulture(culture);
+            CurrentCulture("pt-BR");
         }
 
         private void SpaishToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "es-VE";
-            CurrentCulture(culture);
+            CurrentCulture("es-VE");
         }
         private void helpDocumentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
