@@ -202,7 +202,7 @@ namespace JalnoTra
                                     {
                                         if (opBack[6] > 0)  //code page是否可设定
                                         {
-                                            int iCodePagePara = (int)opBack[6] - (int)'0';
+                                            int iCodePagePara = opBack[6] - '0';
                                             if ((iCodePagePara & 0x01) == 0x01)
                                             {
                                                 MessageBox.Show(MyResources.NPrintCodepage);
@@ -450,7 +450,7 @@ namespace JalnoTra
                     }
                     else if (sender == this.btnPrintReceipt)
                     {
-                        System.IO.BinaryReader mBinaryReader = new System.IO.BinaryReader((System.IO.Stream)System.IO.File.Open(System.Environment.CurrentDirectory + "/Receipt.prn", System.IO.FileMode.Open));
+                        System.IO.BinaryReader mBinaryReader = new System.IO.BinaryReader(System.IO.File.Open(System.Environment.CurrentDirectory + "/Receipt.prn", System.IO.FileMode.Open));
                         try
                         {
                             byte[] bytes = new byte[1024];
@@ -474,7 +474,7 @@ namespace JalnoTra
                         {
                             if (mBinaryReader != null)
                             {
-                                ((IDisposable)mBinaryReader).Dispose();
+                                mBinaryReader.Dispose();
                             }
                         }
                     }

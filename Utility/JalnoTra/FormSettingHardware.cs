@@ -101,9 +101,7 @@ namespace JalnoTra
 		}
 		public bool GetBit(byte data,int pos)
 		{
-			bool b=false;
-			b=(data&bitshelper[pos])>0;
-			return b;
+			return (data&bitshelper[pos])>0;
 		}
 		public void CreatePrinterSettingsCommand()
 		{
